@@ -1840,6 +1840,16 @@ namespace BridgeCN
             return a;
 
         }
+        /// <summary>
+        ///  ------【AzimuthAtMileage_】------ 指定桩号处平曲线的切线方向：自 X 轴逆时针，°制，[0, 360)
+        /// </summary>
+        private static double AzimuthAtMileage_(Curve planecurve, double initialpoint, double mileage)
+        {
+            Vector T = planecurve.TangentAt(mileage);
+            double a = (Math.Atan2(T.Y, T.X) * 180 / Math.PI + 360) % 360;
+            return a;
+
+        }
 
         /// <summary>
         ///  ------【TangentAtMileage】------ 计算桩的切方向向量
@@ -1943,6 +1953,64 @@ namespace BridgeCN
             // Concatenation only. For count 5 and index 2 the result is the path, "5" and "2" on
             // separate lines.
             return file_path + "\r\n" + count + "\r\n" + index_replace;
+        }
+
+
+        /// <summary>
+        ///  ------【getHardDiskID】------ 为该磁盘签发的许可记录
+        /// </summary>
+        /// <param name="drive">磁盘</param>
+        /// <returns name="record">用户应用数据目录下 BridgeCN/drive.lic 的内容，没有则为 ""</returns>
+        private static string getHardDiskID(string drive)
+        {
+            string file_path = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "BridgeCN", drive + ".lic");
+            if (System.IO.File.Exists(file_path))
+            {
+                return System.IO.File.ReadAllText(file_path);
+            }
+            return "";
+        }
+        /// <summary>
+        /// C 盘的许可记录
+        /// </summary>
+        private static string path4()
+        {
+            return getHardDiskID("C");
+        }
+        /// <summary>
+        /// 字符串的前 length 个字符；字符串不足 length 个字符时为 null
+        /// </summary>
+        private static string substring(string str, int length)
+        {
+            if (str.Length < length)
+            {
+                return null;
+            }
+            return str.Substring(0, length);
+        }
+        /// <summary>
+        /// 许可记录的起始日期：前 16 个字符（OLE 自动化日期）
+        /// </summary>
+        private static double time_sthreshold()
+        {
+            return Convert.ToDouble(substring(getHardDiskID("C"), 16));
+        }
+        /// <summary>
+        /// 许可记录的截止日期：前 16 个字符之后的数（OLE 自动化日期），没有则为 0
+        /// </summary>
+        private static double probation_period()
+        {
+            string record = getHardDiskID("C");
+            double time_upper;
+            double.TryParse(record.Length > 16 ? record.Substring(16) : "", out time_upper);
+            return time_upper;
+        }
+        /// <summary>
+        /// 许可记录的截止日期，同 probation_period
+        /// </summary>
+        private static double lastdatetime_()
+        {
+            return probation_period();
         }
 
 
