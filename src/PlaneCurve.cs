@@ -2074,8 +2074,8 @@ namespace BridgeCN
         [IsVisibleInDynamoLibrary(false)]
         public static double BrokenChainage(double[] data, double mileage)
         {
-            // Returns how many element boundary mileages TdData reports for data, as a double.
-            int num = PlaneCurve.LineElementPointMileage(data).Length;
+            // Counts the main point mileages TdData reports for data that lie before mileage.
+            int num = PlaneCurve.LineElementPointMileage(data).Count(m => m < mileage);
 
 
 
