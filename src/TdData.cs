@@ -107,10 +107,8 @@ namespace BridgeCN
                 double a = Math.Abs(angle);
                 double s = Math.Sign(angle);
 
-                double p1 = ls1 * ls1 / (24 * R) - Math.Pow(ls1, 4) / (2384 * Math.Pow(R, 3));
-                double q1 = ls1 / 2 - Math.Pow(ls1, 3) / (240 * R * R);
-                double p2 = ls2 * ls2 / (24 * R) - Math.Pow(ls2, 4) / (2384 * Math.Pow(R, 3));
-                double q2 = ls2 / 2 - Math.Pow(ls2, 3) / (240 * R * R);
+                double p1 = P(ls1, R), q1 = Q(ls1, R);
+                double p2 = P(ls2, R), q2 = Q(ls2, R);
                 double T1 = ((R + p2) - (R + p1) * Math.Cos(a)) / Math.Sin(a) + q1;
                 double T2 = ((R + p1) - (R + p2) * Math.Cos(a)) / Math.Sin(a) + q2;
                 double lc = R * a - (ls1 + ls2) / 2;
@@ -142,6 +140,22 @@ namespace BridgeCN
             Add(line, new[] { xz, yz, Math.Atan2(yz - yd, xz - xd) });
             MainPoint(main, line, mileage + Distance(xd, yd, xz, yz) - t2);
             return line;
+        }
+
+        /// <summary>
+        /// 缓和曲线使圆曲线内移的距离 p
+        /// </summary>
+        private static double P(double ls, double R)
+        {
+            return ls * ls / (24 * R) - Math.Pow(ls, 4) / (2384 * Math.Pow(R, 3));
+        }
+
+        /// <summary>
+        /// 缓和曲线的切线增长 q
+        /// </summary>
+        private static double Q(double ls, double R)
+        {
+            return ls / 2 - Math.Pow(ls, 3) / (240 * R * R);
         }
 
         /// <summary>
