@@ -123,14 +123,14 @@ namespace BridgeCN
                 Add(line, new[] { zhx, zhy, thetai });
                 MainPoint(main, line, zh);
                 // 第一缓和曲线，至 HY
-                Element(line, ls1, l => new[] { zhx + X(l, R, ls1) * tix - s * Y(l, R, ls1) * tiy, zhy + X(l, R, ls1) * tiy + s * Y(l, R, ls1) * tix, thetai + s * l * l / (2 * R * ls1) });
+                Element(line, ls1, l => Spiral(zhx, zhy, tix, tiy, s, l, R, ls1, thetai + s * l * l / (2 * R * ls1)));
                 MainPoint(main, line, zh + ls1);
                 // 圆曲线，自 HY 绕圆心转至 YH
                 double[] hy = line.Last();
                 Element(line, lc, l => new[] { cx + (hy[0] - cx) * Math.Cos(s * l / R) - (hy[1] - cy) * Math.Sin(s * l / R), cy + (hy[0] - cx) * Math.Sin(s * l / R) + (hy[1] - cy) * Math.Cos(s * l / R), hy[2] + s * l / R });
                 MainPoint(main, line, zh + ls1 + lc);
-                // 第二缓和曲线，至 HZ（l_ 自 HZ 反向量取）
-                Element(line, ls2, l => { double l_ = ls2 - l; return new[] { hzx - X(l_, R, ls2) * tox - s * Y(l_, R, ls2) * toy, hzy - X(l_, R, ls2) * toy + s * Y(l_, R, ls2) * tox, thetao - s * l_ * l_ / (2 * R * ls2) }; });
+                // 第二缓和曲线，至 HZ（l_ 自 HZ 反向量取，逆行时转向相反）
+                Element(line, ls2, l => { double l_ = ls2 - l; return Spiral(hzx, hzy, -tox, -toy, -s, l_, R, ls2, thetao - s * l_ * l_ / (2 * R * ls2)); });
                 mileage = zh + ls1 + lc + ls2;
                 MainPoint(main, line, mileage);
                 t2 = T2;
@@ -156,6 +156,15 @@ namespace BridgeCN
         private static double Q(double ls, double R)
         {
             return ls / 2 - Math.Pow(ls, 3) / (240 * R * R);
+        }
+
+        /// <summary>
+        /// 缓和曲线上距起点 (x0, y0) l 处的取点：起点切线方向 (dx, dy)，s 为转向（左 1，右 -1），theta 为该点方位角
+        /// </summary>
+        private static double[] Spiral(double x0, double y0, double dx, double dy, double s, double l, double R, double ls, double theta)
+        {
+            double x = X(l, R, ls), y = Y(l, R, ls);
+            return new[] { x0 + x * dx - s * y * dy, y0 + x * dy + s * y * dx, theta };
         }
 
         /// <summary>
