@@ -397,9 +397,9 @@ namespace BridgeCN
                 double across2 = acrossoffset_(axialoffset, -acrossoffset, degree);
                 pt2 = PointForSidePile_(planecurve_, initialpoint_, mileage_, mileage, axial2, across2, 90, curveoffset);
 
-                // The centre pile is placed with zero axial and across offset. The altered degree
-                // has no effect when both offsets are 0.
-                pt3 = PointForSidePile_(planecurve_, initialpoint_, mileage_, mileage, 0, 0, degree, curveoffset);
+                double axial3 = axialoffset_(axialoffset, acrossoffset * 0, degree);
+                double across3 = acrossoffset_(axialoffset, acrossoffset * 0, degree);
+                pt3 = PointForSidePile_(planecurve_, initialpoint_, mileage_, mileage, axial3, across3, 90, curveoffset);
 
                 double axial4 = axialoffset_(axialoffset, acrossoffset, degree);
                 double across4 = acrossoffset_(axialoffset, acrossoffset, degree);
@@ -561,7 +561,9 @@ namespace BridgeCN
                 double across4 = acrossoffset_(axialoffset, -acrossoffset * 1, degree);
                 pt4 = PointForSidePile_(planecurve_, initialpoint_, mileage_, mileage, axial4, across4, 90, curveoffset);
 
-                pt5 = PointForSidePile_(planecurve_, initialpoint_, mileage_, mileage, 0, 0, degree, curveoffset);
+                double axial5 = axialoffset_(axialoffset, acrossoffset * 0, degree);
+                double across5 = acrossoffset_(axialoffset, acrossoffset * 0, degree);
+                pt5 = PointForSidePile_(planecurve_, initialpoint_, mileage_, mileage, axial5, across5, 90, curveoffset);
 
                 double axial6 = axialoffset_(axialoffset, acrossoffset * 1, degree);
                 double across6 = acrossoffset_(axialoffset, acrossoffset * 1, degree);
